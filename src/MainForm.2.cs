@@ -466,7 +466,7 @@ namespace 汉化导入导出工具_120727
                 if (folderBrowserDialog1.SelectedPath != "")
                 {
                     string strFolder = folderBrowserDialog1.SelectedPath;
-                    if (strFolder != "" && strFolder.Substring(strFolder.Length - 1, 1) != "\\") strFolder += "\\";
+                    if (strFolder != "" && strFolder.Substring(strFolder.Length - 1, 1) != Path.DirectorySeparatorChar.ToString()) strFolder += Path.DirectorySeparatorChar;
                     txtBoxTransTxtFName.Text = strFolder;
                 }
             }
@@ -516,7 +516,7 @@ namespace 汉化导入导出工具_120727
             {
                 if (!MakeHashDictionary(false))
                 {
-                    label1.Text = "码表字典读取错误，无法继续处理。"; return;
+                    labelTipsInfo.Text = "码表字典读取错误，无法继续处理。"; return;
                 }
             }
 
@@ -534,10 +534,15 @@ namespace 汉化导入导出工具_120727
             // Each file is analyzed on a thread-pool thread; htMakeDict is shared by all of them,
             // so every read and write of it inside AnalyzeFileChars must stay under lock
             // (htMakeDict).
-            Parallel.For(0, searchFiles.Length, (int i) =>
-            {
-                AnalyzeFileChars(searchFiles[i], ref htMakeDict, IgnCtrlStr, IgnOldDict, sortModeVal, ref IsMystyle);
-            });
+            AnalyzeCharsTask task = new AnalyzeCharsTask();
+            task.searchFiles = searchFiles;
+            task.htMakeDict = htMakeDict;
+            task.IgnCtrlStr = IgnCtrlStr;
+            task.IgnOldDict = IgnOldDict;
+            task.sortModeVal = sortModeVal;
+            task.IsMystyle = IsMystyle;
+            task.form = this;
+            Parallel.For(0, searchFiles.Length, task.Process);
 
             labelTipsInfo.Text = "统计完成。正在进行排序。";
             int capacity = htMakeDict.Count;

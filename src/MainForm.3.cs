@@ -241,6 +241,7 @@ namespace 汉化导入导出工具_120727
                 //文件总数为1
                 sourFiles = new FileInfo[1];
                 sourFiles[0] = new FileInfo(txtBoxChangeSourFile.Text.Trim());
+                sourFolderName = sourFiles[0].DirectoryName;
             }
             else if (rdoBtnChangeSourFolder.Checked && Directory.Exists(txtBoxChangeSourFolder.Text.Trim()))
             {
@@ -261,41 +262,29 @@ namespace 汉化导入导出工具_120727
             }
             else return;
 
-            // A trailing backslash is added so the file name can be appended directly.
-            if (sourFolderName != "" && sourFolderName.Substring(sourFolderName.Length - 1, 1) != "\\")
-                sourFolderName = sourFolderName + "\\";
-            if (destFolderName != "" && destFolderName.Substring(destFolderName.Length - 1, 1) != "\\")
-                destFolderName = destFolderName + "\\";
+            // A trailing separator is added so the file name can be appended directly.
+            if (sourFolderName != "" && sourFolderName.Substring(sourFolderName.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                sourFolderName = sourFolderName + Path.DirectorySeparatorChar;
+            if (destFolderName != "" && destFolderName.Substring(destFolderName.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                destFolderName = destFolderName + Path.DirectorySeparatorChar;
 
 
-            int AllCount = 0;
             // Read once on the UI thread, because the parallel workers below must not touch form
             // controls.
             bool IsMyFmToWQSGFm = rdButtonMyStyle4.Checked;
 
             #region 并行改变格式
 
+            FormatTask task = new FormatTask();
+            task.sourFolderName = sourFolderName;
+            task.destFolderName = destFolderName;
+            task.sourFiles = sourFiles;
+            task.IsMyFmToWQSGFm = IsMyFmToWQSGFm;
+            task.form = this;
             // Files are converted concurrently. The success count is shared, so it is only changed
             // through Interlocked.
-            System.Threading.Tasks.Parallel.For(0, sourFiles.Length, delegate(int filenumber)
-            {
-                string sourFilename = sourFiles[filenumber].FullName;
-                // With no target folder the prefix is empty, so the name resolves against the
-                // working directory.
-                string destFilename = destFolderName + sourFiles[filenumber].Name;  //保证在有目标文件夹的时候拷贝文件过去
-                //sourFiles[i].Name = 包括扩展名的文件名
-                //sourFiles[i].FullName = 包括路径的文件名
-
-                if (destFilename.Substring(destFilename.Length - 3, 3).ToLower() == "spt")
-                    destFilename = destFilename.Substring(0, destFilename.Length - 3) + "txt";
-
-                //开始格式转换
-                if (changeFormat(sourFiles[filenumber], new FileInfo(destFilename), IsMyFmToWQSGFm))
-                {
-                    //转换成功
-                    System.Threading.Interlocked.Increment(ref AllCount);
-                }
-            });
+            System.Threading.Tasks.Parallel.For(0, sourFiles.Length, task.Process);
+            int AllCount = task.AllCount;
             #endregion
 
             // Parallel.For returns only after every file is done, so the count is final here.

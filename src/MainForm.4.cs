@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
@@ -44,7 +45,7 @@ namespace 汉化导入导出工具_120727
                 // Only a result of 255 from the export function is counted; any other result
                 // leaves the count unchanged.
                 if (form.OutputTextFileFuntion(ref SourFileNames[i], ref txtFile, searchRangeLower, searchRangeUpper, ref UnicodeSearchMode, ref IsMyStyle, ref NoMatchingMid) == 255)
-                    AllCount++;
+                    Interlocked.Increment(ref AllCount);
             }
         }
 
@@ -94,19 +95,19 @@ namespace 汉化导入导出工具_120727
                     switch (form.IutputTextFuntion(ref sourFile, ref cn_FileNames[i], ref IsMyStyle))
                     {
                         case 1:
-                            AllCount[1]++;
+                            Interlocked.Increment(ref AllCount[1]);
                             break;
                         case 2:
-                            AllCount[2]++;
+                            Interlocked.Increment(ref AllCount[2]);
                             break;
                         case 3:
-                            AllCount[3]++;
+                            Interlocked.Increment(ref AllCount[3]);
                             break;
                         case 4:
-                            AllCount[4]++;
+                            Interlocked.Increment(ref AllCount[4]);
                             break;
                         case 255:
-                            AllCount[0]++;
+                            Interlocked.Increment(ref AllCount[0]);
                             break;
                     }
                 }
@@ -166,7 +167,7 @@ namespace 汉化导入导出工具_120727
                 }
                 // The code page conversion signals success by returning 0.
                 if (form.changeCodePage(sourFiles[i], sourCodePage, destFile, destCodePage) == 0)
-                    AllCount++;
+                    Interlocked.Increment(ref AllCount);
             }
         }
 
@@ -234,19 +235,8 @@ namespace 汉化导入导出工具_120727
                     destFile = new FileInfo(newPath);
                 }
                 if (form.changeFormat(sourFiles[i], destFile, IsMyFmToWQSGFm))
-                    AllCount++;
+                    Interlocked.Increment(ref AllCount);
             }
-        }
-
-        /// <summary>
-        /// 替换文本文件的结构体.
-        /// </summary>
-        private struct textStruct
-        {
-            /// <summary>
-            /// All three fields are held as strings, including address and length.
-            /// </summary>
-            public string address, length, originalText;
         }
     }
 }

@@ -28,6 +28,7 @@ namespace 汉化导入导出工具_120727
 			}
 			if (DestFileName.Exists) {
 				DestFileName.Delete(); //System.IO.File.Delete()
+				DestFileName.Refresh();
 			}
 			
 			FileStream fs = SourFileName.OpenRead();
@@ -461,6 +462,7 @@ namespace 汉化导入导出工具_120727
 					myFile.Close();
 					
 				}
+				DestFileName.Refresh();
 				currentAddr+=5000000;
 				unreadLen-=5000000;
 			}
@@ -504,15 +506,15 @@ namespace 汉化导入导出工具_120727
 					// Folder paths get a trailing backslash so file names can be appended
 					// directly.
 					if (chineseTxtDirPath.Substring(chineseTxtDirPath.Length - 1)
-					    != "\\")
-						chineseTxtDirPath += "\\";
+					    != Path.DirectorySeparatorChar.ToString())
+						chineseTxtDirPath += Path.DirectorySeparatorChar;
 				}
 				if (rdoBtnSelectSourseFolder.Checked
 				    && Directory.Exists(txtBoxSourseFolderName.Text.Trim())) {
 					sourseDirPath = txtBoxSourseFolderName.Text.Trim();
 					if (sourseDirPath.Substring(sourseDirPath.Length - 1)
-					    != "\\")
-						sourseDirPath += "\\";
+					    != Path.DirectorySeparatorChar.ToString())
+						sourseDirPath += Path.DirectorySeparatorChar;
 				}
 				else
 					sourseDirPath = "";
@@ -524,8 +526,8 @@ namespace 汉化导入导出工具_120727
 					}
 					chineseTxtDirPath = txtBoxChineseTxtFolderName.Text.Trim();
 					if (chineseTxtDirPath.Substring(chineseTxtDirPath.Length - 1)
-					    != "\\")
-						chineseTxtDirPath += "\\";
+					    != Path.DirectorySeparatorChar.ToString())
+						chineseTxtDirPath += Path.DirectorySeparatorChar;
 				}
 				DirectoryInfo SourceFolder = new DirectoryInfo(chineseTxtDirPath);
 				if (chkBoxSearchSubFolder.Checked) //是否搜索子文件夹
@@ -540,8 +542,8 @@ namespace 汉化导入导出工具_120727
 					}
 					sourseDirPath = txtBoxSourseFolderName.Text.Trim();
 					if (sourseDirPath.Substring(sourseDirPath.Length - 1)
-					    != "\\")
-						sourseDirPath += "\\";
+					    != Path.DirectorySeparatorChar.ToString())
+						sourseDirPath += Path.DirectorySeparatorChar;
 				}
 			}
 			
@@ -550,21 +552,16 @@ namespace 汉化导入导出工具_120727
 			// Counters are shared by the parallel workers, so each is raised with Interlocked. The
 			// indexes follow the import return codes.
 			int[] AllCount = new int[5];//0=成功 1=格式错误 2=长度错误 3=码表错误 4=内容错误
-			FileInfo SourseFileName = new FileInfo(sourseDirPath);
+			InputTextTask task = new InputTextTask();
+			task.sourseDirPath = sourseDirPath;
+			task.chineseTxtDirPath = chineseTxtDirPath;
+			task.cn_FileNames = cn_FileNames;
+			task.IsMyStyle = IsMyStyle;
+			task.AllCount = AllCount;
+			task.form = this;
 			// Files are imported in parallel, so the window does not respond until all have
 			// finished.
-			Parallel.For(0,cn_FileNames.Length,(i,pls) => {
-			             int everyOne = IutputTextFuntion(ref SourseFileName,ref cn_FileNames[i],ref IsMyStyle);
-			             switch (everyOne) {
-			             	case 255:Interlocked.Increment(ref AllCount[0]);break;
-			             	case 1:Interlocked.Increment(ref AllCount[1]);break;
-			             	case 2:Interlocked.Increment(ref AllCount[2]);break;
-			             	case 3:Interlocked.Increment(ref AllCount[3]);break;
-			             	case 4:Interlocked.Increment(ref AllCount[4]);break;
-			             	// Any return code outside 1 to 4 and 255 aborts with an exception.
-			             	default:throw new Exception();//unKnown ErrOr
-			             }
-			});
+			Parallel.For(0,cn_FileNames.Length,task.Process);
 			
 			MessageBox.Show("导入结束。");
 			string otp;
@@ -958,6 +955,7 @@ namespace 汉化导入导出工具_120727
 			if (rdoBtnChangeSourFile.Checked && File.Exists(txtBoxChangeSourFile.Text.Trim())) {
 				sourFiles = new FileInfo[1];
 				sourFiles[0] = new FileInfo(txtBoxChangeSourFile.Text.Trim());
+				sourFolderName = sourFiles[0].DirectoryName;
 			} else if (rdoBtnChangeSourFolder.Checked 
 			           && Directory.Exists(txtBoxChangeSourFolder.Text.Trim())) {
 				sourFolderName = txtBoxChangeSourFolder.Text.Trim();
@@ -979,40 +977,23 @@ namespace 汉化导入导出工具_120727
 
 			if (sourFolderName != ""
 			              && sourFolderName.Substring(sourFolderName.Length-1 ,1)
-			              != "\\") {
-				sourFolderName += "\\";
+			              != Path.DirectorySeparatorChar.ToString()) {
+				sourFolderName += Path.DirectorySeparatorChar;
 			}
 			if (destFolderName != ""
 			              && destFolderName.Substring(destFolderName.Length-1,1)
-			              != "\\") {
-				destFolderName += "\\";
+			              != Path.DirectorySeparatorChar.ToString()) {
+				destFolderName += Path.DirectorySeparatorChar;
 			}
-			int AllCount = 0;
-			// Output goes to the chosen folder, or next to the source when none is chosen. The
-			// name suffix, if enabled, is inserted before the last dot.
-			Parallel.For(0,sourFiles.Length,(i,pls) => {
-			             if (changeCodePage(
-			             	sourFiles[i],
-			             	sourCodePage,
-			             	new FileInfo(
-			             		(destFolderName == "" ?
-			             		 sourFiles[i].DirectoryName + "\\" :
-			             		 destFolderName)
-			             		+
-			             		(chkBoxMoveConcatenateName.Checked ?
-			             		 sourFiles[i].Name.Substring(0,sourFiles[i].Name.LastIndexOf("."))
-			             		 + lblChangeConcatenateName.Text
-			             		 + sourFiles[i].Name.Substring(sourFiles[i].Name.LastIndexOf("."))
-			             		 :
-			             		 sourFiles[i].Name
-			             		)
-			             	),
-			             	destCodePage
-			             ) == 0)
-			             {
-			             	Interlocked.Increment(ref AllCount);
-			             }
-			});
+			CodePageTask task = new CodePageTask();
+			task.sourCodePage = sourCodePage;
+			task.destCodePage = destCodePage;
+			task.sourFolderName = sourFolderName;
+			task.destFolderName = destFolderName;
+			task.sourFiles = sourFiles;
+			task.form = this;
+			Parallel.For(0,sourFiles.Length,task.Process);
+			int AllCount = task.AllCount;
 			
 			labelTipsInfo.Text = ("文件转换编码完成。共转换 "
 			                 + Convert.ToString(AllCount) + " 份文件。");

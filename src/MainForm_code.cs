@@ -307,9 +307,9 @@ namespace 汉化导入导出工具_120727
             if (folderBrowserDialog1.SelectedPath != "")
             {
                 string strFolder = folderBrowserDialog1.SelectedPath;
-                //将 \ 附加到路径后（如果它不存在）
-                if (strFolder != "" && strFolder.Substring(strFolder.Length - 1, 1) != "\\")
-                    strFolder += "\\";
+                //将目录分隔符附加到路径后（如果它不存在）
+                if (strFolder != "" && strFolder.Substring(strFolder.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                    strFolder += Path.DirectorySeparatorChar;
                 Button bttn = (Button)sender;
                 if (bttn.Name == "btnOpenSourseFolder")
                 {
@@ -604,8 +604,8 @@ namespace 汉化导入导出工具_120727
             // An empty SourTxtDirPath means neither the chosen file nor the chosen folder exists.
             // In that case the method returns quietly, leaving the status label on "准备..." with no
             // message shown.
-            if (SourTxtDirPath != "" && SourTxtDirPath.Substring(SourTxtDirPath.Length - 1, 1) != "\\")
-                SourTxtDirPath += "\\";
+            if (SourTxtDirPath != "" && SourTxtDirPath.Substring(SourTxtDirPath.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                SourTxtDirPath += Path.DirectorySeparatorChar;
             else if (SourTxtDirPath == "")  //不做处理，防止出现错误
                 return;
             // When no text folder is given, output goes next to the sources: to the single file's
@@ -619,8 +619,8 @@ namespace 汉化导入导出工具_120727
                 else
                     ChineseTxtDirPath = txtBoxSourseFolderName.Text.Trim();
             }
-            if (ChineseTxtDirPath != "" && ChineseTxtDirPath.Substring(ChineseTxtDirPath.Length - 1, 1) != "\\")
-                ChineseTxtDirPath += "\\";
+            if (ChineseTxtDirPath != "" && ChineseTxtDirPath.Substring(ChineseTxtDirPath.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
+                ChineseTxtDirPath += Path.DirectorySeparatorChar;
             else if (ChineseTxtDirPath == "")   //不做处理，防止出现错误
                 return;
 
@@ -628,61 +628,20 @@ namespace 汉化导入导出工具_120727
             // The search runs on the UI thread inside Parallel.For, so the window stops responding
             // until every file is done.
             MessageBox.Show("导出时间可能很长，窗口不响应。请耐心等待。");
-            AllCount = 0;
+            OutputTextTask task = new OutputTextTask();
+            task.UnicodeSearchMode = UnicodeSearchMode;
+            task.searchRangeLower = searchRangeLower;
+            task.searchRangeUpper = searchRangeUpper;
+            task.IsMyStyle = IsMyStyle;
+            task.NoMatchingMid = NoMatchingMid;
+            task.SourTxtDirPath = SourTxtDirPath;
+            task.ChineseTxtDirPath = ChineseTxtDirPath;
+            task.SourFileNames = SourFileNames;
+            task.form = this;
             // Files are processed in parallel, so the order in which output files are written is
-            // not fixed. AllCount++ is not atomic, so the shown count can come out lower than the
-            // real number of files exported when several finish at once.
-            Parallel.For(0, SourFileNames.Length, delegate(int i)
-            {
-                string[] searchResult;
-                SearchTextInBinaryFile(SourFileNames[i].FullName, out searchResult);
-                if (searchResult != null && searchResult.Length > 0)
-                {
-                    // The SortType value is passed straight through here. Results are reordered
-                    // before writing, so the line order in both output files follows the sort and
-                    // not the order in which matches were found.
-                    searchResult = CompareJumpRelSort(searchResult, SortType);
-
-                    // Output name is the source name with its extension removed plus ".txt", in
-                    // ChineseTxtDirPath. Two sources differing only by extension (for example
-                    // "a.bin" and "a.dat") map to the same "a.txt", and the later write replaces
-                    // the earlier. No BOM is written, because UTF8Encoding's default constructor
-                    // has it turned off.
-                    StreamWriter sw = new StreamWriter(ChineseTxtDirPath + SourFileNames[i].Name.Substring(0, SourFileNames[i].Name.Length - SourFileNames[i].Extension.Length) + ".txt", false, new UTF8Encoding());
-                    foreach (string str in searchResult)
-                    {
-                        // Each entry is written twice, once after "■" (original) and once after
-                        // "□" (the line to translate), with a blank line after each. Import
-                        // expects this paired layout.
-                        sw.WriteLine("■" + str);
-                        sw.WriteLine();
-                        sw.WriteLine("□" + str);
-                        sw.WriteLine();
-                    }
-                    sw.Flush();
-                    sw.Close();
-
-                    StreamWriter caiji = new StreamWriter(ChineseTxtDirPath + SourFileNames[i].Name.Substring(0, SourFileNames[i].Name.Length - SourFileNames[i].Extension.Length) + ".cj", false, new UTF8Encoding());
-                    foreach (string str in searchResult)
-                    {
-                        // Only the text before the first ':' of each result is kept. If a result
-                        // has no ':', val[0] is the whole string.
-                        string[] val = str.Split(':');
-                        // The weekday is read again on every line. A run that crosses midnight can
-                        // therefore mix two weekday names in one .cj file.
-                        caiji.WriteLine("■0Y5C" + val[0] + "," + "^^^^^今天是" + System.DateTime.Now.DayOfWeek + "^^^^^^^^^^^^");
-                        caiji.WriteLine();
-                        caiji.WriteLine("□0Y5C" + val[0] + "," + "^^^^^今天是" + System.DateTime.Now.DayOfWeek + "^^^^^^^^^^^^");
-                        caiji.WriteLine();
-                    }
-
-                    caiji.Flush();
-                    caiji.Close();
-
-                    AllCount++;
-                }
-            }
-            );
+            // not fixed.
+            Parallel.For(0, SourFileNames.Length, task.Process);
+            AllCount = task.AllCount;
             MessageBox.Show("导出结束。");
             if (AllCount > 0)
             {
