@@ -334,17 +334,17 @@ namespace 汉化导入导出工具_120727
                     readLine = streamReader.ReadLine();
                     if (readLine != "")
                     {
-                        if (readLine.Substring(0, 6) == "[原文件名]")
+                        if (readLine.StartsWith("[原文件名]"))
                         {
                             OriFileName = readLine.Substring(6).Trim();
                             BelongCertainTextFormat = true;
                         }
-                        if (readLine.Substring(0, 7) == "[FName]")
+                        if (readLine.StartsWith("[FName]"))
                         {
                             OriFileName = readLine.Substring(7).Trim();
                             BelongCertainTextFormat = true;
                         }
-                        if (readLine.Substring(0, 6) == "[文件长度]" || readLine.IndexOf("[FLen]") > -1)
+                        if (readLine.StartsWith("[文件长度]") || readLine.IndexOf("[FLen]") > -1)
                         {
                             // Both "[文件长度]" and "[FLen]" are six characters long, so one
                             // Substring(6) strips either tag.
