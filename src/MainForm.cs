@@ -463,6 +463,7 @@ namespace 汉化导入导出工具_120727
 					
 				}
 				DestFileName.Refresh();
+				listText.Clear();
 				currentAddr+=5000000;
 				unreadLen-=5000000;
 			}

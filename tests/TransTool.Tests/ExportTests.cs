@@ -79,6 +79,20 @@ namespace TransTool.Tests
         }
 
         [Fact]
+        public void ExportsEachEntryOfABinaryLargerThanOneReadOnce()
+        {
+            using (Driver d = new Driver())
+            {
+                d.Check("rdButtonWQSGStyle");
+                byte[] binary = new byte[12000000];
+                new byte[] { 0x82, 0x41, 0x00 }.CopyTo(binary, 100);
+                new byte[] { 0x82, 0x42, 0x00 }.CopyTo(binary, 7000000);
+                new byte[] { 0x82, 0x43, 0x00 }.CopyTo(binary, 11000000);
+                Assert.Equal("00000064,2,A\r\n\r\n006ACFC0,2,B\r\n\r\n00A7D8C0,2,C\r\n\r\n", ExportOne(d, binary));
+            }
+        }
+
+        [Fact]
         public void ControlTableBreakAndJumpCodesAreWrittenInTheChosenBrackets()
         {
             using (Driver d = new Driver("[break]\r\nFFFE=E\r\n[jump]\r\nF1=2\r\n"))
