@@ -504,7 +504,7 @@ namespace 汉化导入导出工具_120727
 				if (File.Exists(txtBoxChineseTxtFileName.Text.Trim())) {
 					cn_FileNames[0] = new FileInfo(txtBoxChineseTxtFileName.Text.Trim());
 					chineseTxtDirPath = cn_FileNames[0].DirectoryName;
-					// Folder paths get a trailing backslash so file names can be appended
+					// Folder paths get a trailing separator so file names can be appended
 					// directly.
 					if (chineseTxtDirPath.Substring(chineseTxtDirPath.Length - 1)
 					    != Path.DirectorySeparatorChar.ToString())

@@ -27,6 +27,7 @@ namespace TransTool.Tests
         public readonly MainForm Form;
         public readonly List<string> Messages = new List<string>();
         public string NextFile;
+        public readonly int TableAtStart;
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "transtool-" + Guid.NewGuid().ToString("N"));
         readonly Timer timer = new Timer { Interval = 100 };
 
@@ -40,6 +41,7 @@ namespace TransTool.Tests
             timer.Tick += Answer;
             timer.Start();
             Form.Show();
+            TableAtStart = Get<ComboBox>("cmbBoxSelectDictionary").SelectedIndex;
             Get<ComboBox>("cmbBoxSelectDictionary").SelectedItem = "t2";
         }
 

@@ -11,12 +11,11 @@ namespace TransTool.Tests
         {
             using (Driver d = new Driver())
             {
-                d.Get<Button>("bttnRefreshTable").PerformClick();
                 ComboBox tables = d.Get<ComboBox>("cmbBoxSelectDictionary");
                 Assert.Equal("请选择……", tables.Items[0]);
                 Assert.Contains("t2", tables.Items.Cast<string>());
                 Assert.Contains("ascii", tables.Items.Cast<string>());
-                Assert.Equal(1, tables.SelectedIndex);
+                Assert.Equal(1, d.TableAtStart);
                 Assert.Equal(0, d.Get<ComboBox>("cmbBoxSelContrDict").SelectedIndex);
                 ComboBox fonts = d.Get<ComboBox>("cmbBoxSystemFonts");
                 Assert.NotEmpty(fonts.Items);
