@@ -38,6 +38,10 @@ namespace TransTool.Tests
             foreach (string ctl in Directory.GetFiles(Dictionary, "*.ctl")) File.Delete(ctl);
             if (controlTable != null) WriteText(Path.Combine(Dictionary, "t2.ctl"), controlTable);
             Form = new MainForm();
+            // Mono's file dialogs otherwise start in the folder they last used, or ~/Desktop, and
+            // where neither exists, their Open click shows a message box inside the timer's tick.
+            Get<FileDialog>("openFileDialog1").InitialDirectory = Dir;
+            Get<FileDialog>("saveFileDialog1").InitialDirectory = Dir;
             timer.Tick += Answer;
             timer.Start();
             Form.Show();
