@@ -655,6 +655,7 @@ namespace 汉化导入导出工具_120727
             // them holding data from this run.
             htBreakDict.Clear();
             htDict.Clear();
+            htJumpDict.Clear();
         }
     }
 }

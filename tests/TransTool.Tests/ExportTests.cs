@@ -104,6 +104,11 @@ namespace TransTool.Tests
                 Assert.Equal("00000000,9,A{跳跃符F1:0102}B{E}\r\n\r\n", ExportOne(d, binary));
                 d.Check("rdBttnMatchingMid");
                 Assert.Equal("00000000,9,A[跳跃符F1:0102]B[E]\r\n\r\n", ExportOne(d, binary));
+                // Deselected, the table's codes are gone: F1 is an unknown byte, and only B before 00 is a text.
+                byte[] jumpThenZero = { 0x82, 0x41, 0xF1, 0x01, 0x02, 0x82, 0x42, 0x00 };
+                Assert.Equal("00000000,7,A[跳跃符F1:0102]B\r\n\r\n", ExportOne(d, jumpThenZero));
+                d.Get<System.Windows.Forms.ComboBox>("cmbBoxSelContrDict").SelectedIndex = 0;
+                Assert.Equal("00000005,2,B\r\n\r\n", ExportOne(d, jumpThenZero));
             }
         }
     }
