@@ -325,9 +325,9 @@ namespace 汉化导入导出工具_120727
             {
                 //判断读取本程序的文本格式，如果需要根据特殊情况添加格式判定，请自行添加。
                 bool BelongCertainTextFormat = false;
-                // Only the first six lines are searched for the header. Reading stops at the
-                // length line, so the name line has to come before it.
-                for (int i = 0; i < 6; i++)
+                // Only the first six lines are searched for the header, and no further than the
+                // file's end. Reading stops at the length line, so the name line has to come before it.
+                for (int i = 0; i < 6 && !streamReader.EndOfStream; i++)
                 {
                     //读取与文件名和文件长度有关的信息。如果不是本程序标准的输出文本，可以增加格式。
 
@@ -383,11 +383,11 @@ namespace 汉化导入导出工具_120727
                             else
                             {
                                 // An empty or ">" second line means there is only one text line,
-                                // so the first one is used.
+                                // so the first one is used; otherwise the translation, without its ">".
                                 if (SecondReadLine == "" || SecondReadLine == ">")
                                     twoLineText.Add(readLine);
                                 else
-                                    twoLineText.Add(SecondReadLine);
+                                    twoLineText.Add(SecondReadLine.StartsWith(">") ? SecondReadLine.Substring(1) : SecondReadLine);
                                 readLine = streamReader.ReadLine();
                             }
                         }

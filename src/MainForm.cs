@@ -905,7 +905,7 @@ namespace 汉化导入导出工具_120727
 
 		void btnFileCodeChangeGo_Click(object sender, EventArgs e)
 		{
-			if (rdoBtnChangeDestFile.Checked && !File.Exists(txtBoxChangeDestFile.Text.Trim())) return;
+			if (rdoBtnChangeDestFile.Checked && txtBoxChangeDestFile.Text.Trim() == "") return;
 			
 			if (rdoBtnChangeDestFolder.Checked && !Directory.Exists(txtBoxChangeDestFolder.Text.Trim())) return;
 			

@@ -76,8 +76,11 @@ namespace TransTool.Tests
                 Assert.Equal(Encoded(932, Text), File.ReadAllBytes(d.Path2("out", "a(2).txt")));
 
                 d.Check("rdoBtnChangeDestFile");
-                d.Set("txtBoxChangeDestFile", d.Path2("out", "a.txt"));
+                d.Set("txtBoxChangeDestFile", d.Path2("out", "new.txt"));
                 d.Check("rdoBtnChangerD_BIG5");
+                d.Press("btnFileCodeChange");
+                Assert.Equal(Encoded(950, Text), File.ReadAllBytes(d.Path2("out", "new.txt")));
+                d.Set("txtBoxChangeDestFile", d.Path2("out", "a.txt"));
                 d.Press("btnFileCodeChange");
                 Assert.Equal(Encoded(950, Text), File.ReadAllBytes(d.Path2("out", "a(3).txt")));
                 Assert.Equal("old", Driver.ReadText(d.Path2("out", "a.txt")));
@@ -113,14 +116,14 @@ namespace TransTool.Tests
             {
                 Driver.WriteText(d.Path2("src", "a.bin.txt"), "[原文件名] a.bin\r\n[文件长度] 17\r\n\r\n"
                     + "No.00001 [D:0x00000002] [L:4]\r\nAB\r\n>\r\n\r\n"
-                    + "No.00002 [D:0x00000008] [L:6]\r\n中文C\r\n>\r\n\r\n");
+                    + "No.00002 [D:0x00000008] [L:6]\r\n中文C\r\n>字\r\n\r\n");
                 Directory.CreateDirectory(d.Path2("plain"));
                 Directory.CreateDirectory(d.Path2("numbered"));
                 FromFolder(d, d.Path2("src"), d.Path2("plain"));
                 d.Check("rdButtonMyStyle4");
                 Assert.True(d.Get<System.Windows.Forms.RadioButton>("rdButtonWQSGStyle5").Checked);
                 d.Press("btnFileFormatChange");
-                Assert.Equal("00000002,4,AB\r\n" + NL + "00000008,6,中文C\r\n" + NL, Driver.ReadText(d.Path2("plain", "a.bin.txt")));
+                Assert.Equal("00000002,4,AB\r\n" + NL + "00000008,6,字\r\n" + NL, Driver.ReadText(d.Path2("plain", "a.bin.txt")));
 
                 FromFolder(d, d.Path2("plain"), d.Path2("numbered"));
                 d.Check("rdButtonWQSGStyle4");
@@ -128,7 +131,7 @@ namespace TransTool.Tests
                 d.Press("btnFileFormatChange");
                 Assert.Equal("[原文件名]a.bin" + NL + "[文件长度]\r\n" + NL
                     + "No.00001 [D:0x00000002] [L:4]" + NL + "AB" + NL + "AB\r\n" + NL
-                    + "No.00002 [D:0x00000008] [L:6]" + NL + "中文C" + NL + "中文C\r\n" + NL, Driver.ReadText(d.Path2("numbered", "a.bin.txt")));
+                    + "No.00002 [D:0x00000008] [L:6]" + NL + "字" + NL + "字\r\n" + NL, Driver.ReadText(d.Path2("numbered", "a.bin.txt")));
                 Assert.Equal("文件格式转换完成。共转换 1 份文件。", d.Status);
             }
         }
@@ -138,18 +141,21 @@ namespace TransTool.Tests
         {
             using (Driver d = new Driver())
             {
-                // No header in the first six lines of a numbered text; no comma after the address of a plain text.
+                // No header in the first six lines of a numbered text, or a text shorter than six lines
+                // without one; no comma after the address of a plain text.
                 Driver.WriteText(d.Path2("numbered", "a.txt"), "No.00001 [D:0x00000002] [L:4]\r\nAB\r\n>\r\n\r\n\r\n\r\n\r\n");
+                Driver.WriteText(d.Path2("numbered", "b.txt"), "hello\r\nworld\r\n");
+                Driver.WriteText(d.Path2("numbered", "c.txt"), "[原文件名] c\r\n[文件长度] 4\r\n\r\nNo.00001 [D:0x00000002] [L:4]\r\nAB\r\n>\r\n\r\n");
                 Driver.WriteText(d.Path2("plain", "a.txt"), "00000002;4,AB\r\n\r\n");
                 Directory.CreateDirectory(d.Path2("out"));
                 FromFolder(d, d.Path2("numbered"), d.Path2("out"));
                 d.Press("btnFileFormatChange");
-                Assert.Equal("文件格式转换完成。共转换 0 份文件。", d.Status);
+                Assert.Equal("文件格式转换完成。共转换 1 份文件。", d.Status);
                 FromFolder(d, d.Path2("plain"), d.Path2("out"));
                 d.Check("rdButtonWQSGStyle4");
                 d.Press("btnFileFormatChange");
                 Assert.Equal("文件格式转换完成。共转换 0 份文件。", d.Status);
-                Assert.Empty(Directory.GetFiles(d.Path2("out")));
+                Assert.Equal(new[] { d.Path2("out", "c.txt") }, Directory.GetFiles(d.Path2("out")));
             }
         }
     }
