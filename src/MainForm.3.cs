@@ -357,7 +357,7 @@ namespace 汉化导入导出工具_120727
                 }
                 //如果整个文件开头6行没有"[原文件名]"、"[文件长度]"字样，则"属于某个文本格式"变量为假。现暂定为不符合的格式。
 
-                if (!BelongCertainTextFormat) return false;
+                if (!BelongCertainTextFormat) { streamReader.Close(); return false; }
                 // Primed with one line. The loop tests EndOfStream before using it, so the file's
                 // last line is never examined.
                 readLine = streamReader.ReadLine();
@@ -378,8 +378,12 @@ namespace 汉化导入导出工具_120727
                         else
                         {
                             string SecondReadLine = streamReader.ReadLine();
-                            if (SecondReadLine.IndexOf("No.") > -1 && readLine.IndexOf("[D:0x") > -1 && readLine.IndexOf("[L:") > -1)
+                            // A header here starts the next entry, so it is kept for the next pass.
+                            if (SecondReadLine.IndexOf("No.") > -1 && SecondReadLine.IndexOf("[D:0x") > -1 && SecondReadLine.IndexOf("[L:") > -1)
+                            {
                                 twoLineText.Add("（出错，找不到文本）");
+                                readLine = SecondReadLine;
+                            }
                             else
                             {
                                 // An empty or ">" second line means there is only one text line,
@@ -438,7 +442,7 @@ namespace 汉化导入导出工具_120727
                             if (readLine.Substring(8, 1) == ",")
                                 JudgeTheFirstLineError = false;
                             else
-                                return false;
+                            { streamReader.Close(); return false; }
                         }
                         twoLineText.Add(readLine);
                     }

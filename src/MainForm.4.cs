@@ -123,7 +123,6 @@ namespace 汉化导入导出工具_120727
             public int destCodePage;
             public string sourFolderName;
             public string destFolderName;
-            public string extensionName;
             public FileInfo[] sourFiles;
             public int AllCount;
             public MainForm form;
@@ -152,7 +151,7 @@ namespace 汉化导入导出工具_120727
                 {
                     int number = 1;
                     string newPath = destFile.FullName;
-                    extensionName = destFile.Extension;
+                    string extensionName = destFile.Extension;
                     while (File.Exists(newPath))
                     {
                         newPath = destFile.FullName;
@@ -199,7 +198,6 @@ namespace 汉化导入导出工具_120727
         {
             public string sourFolderName;
             public string destFolderName;
-            public string extensionName;
             public FileInfo[] sourFiles;
             public int AllCount;
             public bool IsMyFmToWQSGFm;
@@ -224,7 +222,7 @@ namespace 汉化导入导出工具_120727
                 {
                     int number = 1;
                     string newPath = destFile.FullName;
-                    extensionName = destFile.Extension;
+                    string extensionName = destFile.Extension;
                     while (File.Exists(newPath))
                     {
                         newPath = destFile.FullName;

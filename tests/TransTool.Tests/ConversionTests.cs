@@ -117,13 +117,19 @@ namespace TransTool.Tests
                 Driver.WriteText(d.Path2("src", "a.bin.txt"), "[原文件名] a.bin\r\n[文件长度] 17\r\n\r\n"
                     + "No.00001 [D:0x00000002] [L:4]\r\nAB\r\n>\r\n\r\n"
                     + "No.00002 [D:0x00000008] [L:6]\r\n中文C\r\n>字\r\n\r\n");
+                // An entry with one text line, right before the next entry's header.
+                Driver.WriteText(d.Path2("src", "b.bin.txt"), "[原文件名] b.bin\r\n[文件长度] 17\r\n\r\n"
+                    + "No.00001 [D:0x00000002] [L:4]\r\nAB\r\n"
+                    + "No.00002 [D:0x00000008] [L:6]\r\n中文C\r\n>字\r\n\r\n");
                 Directory.CreateDirectory(d.Path2("plain"));
                 Directory.CreateDirectory(d.Path2("numbered"));
+                Directory.CreateDirectory(d.Path2("again"));
                 FromFolder(d, d.Path2("src"), d.Path2("plain"));
                 d.Check("rdButtonMyStyle4");
                 Assert.True(d.Get<System.Windows.Forms.RadioButton>("rdButtonWQSGStyle5").Checked);
                 d.Press("btnFileFormatChange");
                 Assert.Equal("00000002,4,AB\r\n" + NL + "00000008,6,字\r\n" + NL, Driver.ReadText(d.Path2("plain", "a.bin.txt")));
+                Assert.Equal("00000002,4,（出错，找不到文本）\r\n" + NL + "00000008,6,字\r\n" + NL, Driver.ReadText(d.Path2("plain", "b.bin.txt")));
 
                 FromFolder(d, d.Path2("plain"), d.Path2("numbered"));
                 d.Check("rdButtonWQSGStyle4");
@@ -132,7 +138,13 @@ namespace TransTool.Tests
                 Assert.Equal("[原文件名]a.bin" + NL + "[文件长度]\r\n" + NL
                     + "No.00001 [D:0x00000002] [L:4]" + NL + "AB" + NL + "AB\r\n" + NL
                     + "No.00002 [D:0x00000008] [L:6]" + NL + "字" + NL + "字\r\n" + NL, Driver.ReadText(d.Path2("numbered", "a.bin.txt")));
-                Assert.Equal("文件格式转换完成。共转换 1 份文件。", d.Status);
+                Assert.Equal("文件格式转换完成。共转换 2 份文件。", d.Status);
+
+                // The numbered texts written here, with their empty length, read back as well.
+                FromFolder(d, d.Path2("numbered"), d.Path2("again"));
+                d.Check("rdButtonMyStyle4");
+                d.Press("btnFileFormatChange");
+                Assert.Equal(Driver.ReadText(d.Path2("plain", "a.bin.txt")), Driver.ReadText(d.Path2("again", "a.bin.txt")));
             }
         }
 
