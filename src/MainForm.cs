@@ -509,6 +509,9 @@ namespace 汉化导入导出工具_120727
 					if (chineseTxtDirPath.Substring(chineseTxtDirPath.Length - 1)
 					    != Path.DirectorySeparatorChar.ToString())
 						chineseTxtDirPath += Path.DirectorySeparatorChar;
+				} else {
+					labelTipsInfo.Text = txtBoxChineseTxtFileName.Text.Trim() + " 文件不存在。";
+					return;
 				}
 				if (rdoBtnSelectSourseFolder.Checked
 				    && Directory.Exists(txtBoxSourseFolderName.Text.Trim())) {
@@ -613,11 +616,14 @@ namespace 汉化导入导出工具_120727
 					romLine = myFile.ReadLine();
 					if (chkBoxInputCheckLen.Checked && romLine.IndexOf(@"[文件长度]")> -1) {
 						try {
-							if (Convert.ToInt32(romLine.Replace(@"[文件长度]","").Trim()) != SourseFileName.Length)
+							if (Convert.ToInt32(romLine.Replace(@"[文件长度]","").Trim()) != SourseFileName.Length) {
+								myFile.Close();
 								return 3; //文件长度不符。
+							}
 							break;
 						}
 						catch {
+							myFile.Close();
 							return 4; //文件长度数值非法。
 						}
 							

@@ -461,15 +461,23 @@ namespace 汉化导入导出工具_120727
             else
                 UnicodeSearchMode = true;
 
-            // Both bounds are parsed as hex text. Empty or non-hex input throws here, before any
-            // check runs.
-            searchRangeLower = Convert.ToInt64(txtBoxSearchRangeLower.Text, 16);
-            // In Unicode mode characters are two bytes wide, so an odd lower bound is rounded down
-            // to the even byte before it. For example, 0x1001 becomes 0x1000.
-            if (UnicodeSearchMode && searchRangeLower % 2 != 0)
-                searchRangeLower--;
+            // Both bounds are parsed as hex text. Empty or non-hex input is refused like a
+            // reversed range.
+            try
+            {
+                searchRangeLower = Convert.ToInt64(txtBoxSearchRangeLower.Text, 16);
+                // In Unicode mode characters are two bytes wide, so an odd lower bound is rounded down
+                // to the even byte before it. For example, 0x1001 becomes 0x1000.
+                if (UnicodeSearchMode && searchRangeLower % 2 != 0)
+                    searchRangeLower--;
 
-            searchRangeUpper = Convert.ToInt64(txtBoxSearchRangeUpper.Text, 16);
+                searchRangeUpper = Convert.ToInt64(txtBoxSearchRangeUpper.Text, 16);
+            }
+            catch
+            {
+                labelTipsInfo.Text = "搜索范围的数值设置出错。";
+                return;
+            }
             // Equal bounds are accepted; only a reversed range is rejected.
             if (searchRangeUpper < searchRangeLower)
             {
@@ -558,10 +566,9 @@ namespace 汉化导入导出工具_120727
                     strExpNameArray = txtBoxSourseFileExpName.Text.Split(new char[] { ';' });
                     for (int i = 0; i < strExpNameArray.Length; i++)
                     {
-                        // Entries that already start with "." are left as they are. GetFiles then
-                        // treats something like ".bin" as a literal file name, not as a wildcard.
-                        if (strExpNameArray[i].Trim().Length >= 1 && strExpNameArray[i].Trim().Substring(0, 1) != ".")
-                            strExpNameArray[i] = "*." + strExpNameArray[i].ToLower().Trim();
+                        // Both "bin" and ".bin" become "*.bin".
+                        if (strExpNameArray[i].Trim().Length >= 1)
+                            strExpNameArray[i] = (strExpNameArray[i].Trim().Substring(0, 1) != "." ? "*." : "*") + strExpNameArray[i].ToLower().Trim();
                     }
                 }
                 else

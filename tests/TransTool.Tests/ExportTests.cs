@@ -48,6 +48,11 @@ namespace TransTool.Tests
                 Export(d, d.Path2("src"), d.Path2("txt"));
                 Assert.Equal("00000002,4,AB\r\n\r\n00000008,6,中文C\r\n\r\n", Driver.ReadText(d.Path2("txt", "sub", "b.bin.txt")));
                 Assert.Equal("文件导出完成：2/2(导出数/总数)。", d.Status);
+
+                // An emptied range box is refused.
+                d.Set("txtBoxSearchRangeLower", "");
+                Export(d, d.Path2("src"), d.Path2("txt"));
+                Assert.Equal("搜索范围的数值设置出错。", d.Status);
             }
         }
 

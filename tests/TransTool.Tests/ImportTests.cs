@@ -59,6 +59,10 @@ namespace TransTool.Tests
 
                 Assert.Equal(new byte[] { 0xFF, 0xFF, 0x82, 0x41, 0x82, 0x42, 0x00, 0xFF, 0x83, 0x43, 0x82, 0x44, 0, 0, 0x00, 0xFF, 0xFF }, File.ReadAllBytes(d.Path2("a.bin")));
                 Assert.Equal("成功导入 1份/总1份。", d.Status);
+
+                d.Set("txtBoxChineseTxtFileName", d.Path2("gone.txt"));
+                d.Press("btnInputTXTfiles");
+                Assert.Equal(d.Path2("gone.txt") + " 文件不存在。", d.Status);
             }
         }
 
