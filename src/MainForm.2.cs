@@ -600,7 +600,7 @@ namespace 汉化导入导出工具_120727
                         break;
                     }
                 }
-                if (!IsMystyleOK) return;
+                if (!IsMystyleOK) { sr.Close(); fs.Close(); return; }
             }
             while (!sr.EndOfStream)
             {
@@ -689,10 +689,7 @@ namespace 汉化导入导出工具_120727
                                             }
                                             if (isNewWord && htBreakDict.ContainsKey(strBreakCode))
                                             {
-                                                // Unlike the brace branch, a matching square-bracket
-                                                // break code ends processing of the whole line; the
-                                                // characters after it are not counted.
-                                                isNewWord = false; break;
+                                                isNewWord = false; j = i;
                                             }
                                         }
                                     }
@@ -884,18 +881,18 @@ namespace 汉化导入导出工具_120727
 
                 if (rdBtnCompareTBLCode.Checked)
                 {
-                    // These early returns leave the output file created and open but empty.
-                    if (!(cmbBoxSelectDictionary.Items.Count > 0)) { return; }
+                    // These early returns close the output file and leave it empty.
+                    if (!(cmbBoxSelectDictionary.Items.Count > 0)) { sw.Close(); fs.Close(); return; }
                     else
                     {
                         if (cmbBoxSelectDictionary.Text.Trim() == "") cmbBoxSelectDictionary.SelectedIndex = 0;
                         string strPath1; string strFileName = ""; strPath1 = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                         if (strPath1.Substring(strPath1.Length - 1, 1) != "\\") strPath1 += "\\Dictionary\\"; else strPath1 += "Dictionary\\";
-                        if (cmbBoxSelectDictionary.Text.Trim() != "") strFileName = strPath1 + cmbBoxSelectDictionary.Text + ".tbl"; else return;
+                        if (cmbBoxSelectDictionary.Text.Trim() != "") strFileName = strPath1 + cmbBoxSelectDictionary.Text + ".tbl"; else { sw.Close(); fs.Close(); return; }
 
                         if (!File.Exists(strFileName))
                         {
-                            MessageBox.Show("无法找到字典：\r\n" + strFileName + "\r\n请确认文件的位置是否位于子目录 \\Dictionary中", "生成字典", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
+                            MessageBox.Show("无法找到字典：\r\n" + strFileName + "\r\n请确认文件的位置是否位于子目录 \\Dictionary中", "生成字典", MessageBoxButtons.OK, MessageBoxIcon.Error); sw.Close(); fs.Close(); return;
                         }
                         else
                         {
@@ -908,7 +905,7 @@ namespace 汉化导入导出工具_120727
                                 if (tempStr.Trim() != "")
                                 {
                                     int separatorSN = tempStr.IndexOf("=");
-                                    if (separatorSN > 0)
+                                    if (separatorSN > 0 && tempStr.Length > separatorSN + 1)
                                     {
                                         strArray[1] = tempStr.Substring(separatorSN + 1, 1);
                                         // In compare mode the existing table's lines are copied in

@@ -26,6 +26,8 @@ namespace TransTool.Tests
             {
                 Driver.WriteText(d.Path2("texts", "a.txt"), Numbered);
                 Driver.WriteText(d.Path2("texts", "sub", "b.txt"), Numbered);
+                // Without the file name tag, a text is skipped and left free for writing.
+                Driver.WriteText(d.Path2("texts", "c.txt"), Numbered.Replace("[原文件名]", "").Replace("化", "语"));
                 d.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = d.Path2("texts");
                 d.Press("rdBttnTransTxtFolder");
                 Assert.Equal(d.Path2("texts") + Path.DirectorySeparatorChar, d.Get<TextBox>("txtBoxTransTxtFName").Text);
@@ -36,6 +38,7 @@ namespace TransTool.Tests
                 Assert.Equal("化汉", d.Get<TextBox>("txtBoxNewChars").Text);
                 Assert.Equal("完成。字符总数共 2 个。", d.Status);
                 Assert.False(d.Get<ComboBox>("cmbBoxSortType").Enabled);
+                Driver.WriteText(d.Path2("texts", "c.txt"), "");
             }
         }
 
@@ -64,6 +67,12 @@ namespace TransTool.Tests
                 Assert.Equal("中{E}文C", Count(d, d.Path2("a.txt")));
                 d.Check("chkBoxIgnoreCtrlCode");
                 Assert.Equal("中文C", Count(d, d.Path2("a.txt")));
+
+                // A square-bracket break code is skipped like a brace one, and the line goes on.
+                d.Check("rdBttnMatchingMid");
+                d.Check("rdButtonWQSGStyle3");
+                Driver.WriteText(d.Path2("b.txt"), "00000002,6,中[E]汉\r\n\r\n");
+                Assert.Equal("中汉", Count(d, d.Path2("b.txt")));
             }
         }
 
@@ -139,8 +148,16 @@ namespace TransTool.Tests
                 Assert.Equal(new[] { "4100=A", "1653=化" }, MakeTable(d, "化A", d.Path2("utf16.tbl")));
 
                 // Codes of multi-byte characters are handed on in order; the table ends with the list.
+                // A line with no character is left out.
+                Driver.WriteText(Path.Combine(Driver.Dictionary, "t2.tbl"), "8150=\r\n" + Driver.Table);
                 d.Check("rdBtnCompareTBLCode");
                 Assert.Equal(new[] { "8120= ", "8140=化", "8241=A", "8242=B", "8243=C", "8244=D", "8341=汉" }, MakeTable(d, "化汉", d.Path2("same.tbl")));
+
+                // With no table chosen, the new file is left empty and closed.
+                d.Get<ComboBox>("cmbBoxSelectDictionary").SelectedIndex = 0;
+                Assert.Empty(MakeTable(d, "化汉", d.Path2("none.tbl")));
+                Assert.StartsWith("无法找到字典", d.Messages.Last());
+                Driver.WriteText(d.Path2("none.tbl"), "");
             }
         }
 
