@@ -303,7 +303,7 @@ namespace 汉化导入导出工具_120727
                 return false;
 
             // The output format is always the opposite of the input format.
-            if (!saveFileFuction(destFilename.FullName, OriFileName, OriFileLen, !IsMyFmToWQSGFm, ref textInfo))
+            if (!saveFileFunction(destFilename.FullName, OriFileName, OriFileLen, !IsMyFmToWQSGFm, ref textInfo))
                 return false;
 
             textInfo = null;
@@ -482,7 +482,7 @@ namespace 汉化导入导出工具_120727
         /// <summary>
         /// 把读取的各项信息全部保存至目标文件
         /// </summary>
-        private bool saveFileFuction(string txtFname, string OriFname, string strFlen, bool IsMyTextFormat, ref textStruct[] textInfo)
+        private bool saveFileFunction(string txtFname, string OriFname, string strFlen, bool IsMyTextFormat, ref textStruct[] textInfo)
         {
             if (textInfo == null) return false;
             // A missing target folder makes the writer throw. That case is reported as a failed

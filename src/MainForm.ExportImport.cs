@@ -16,7 +16,7 @@ namespace 汉化导入导出工具_120727
 		/// missing, 1 when the code table is empty, 2 when the start is past the end, 255 when the
 		/// output exists and 3 when none was written.
 		/// </summary>
-		private int OutputTextFileFuntion(ref FileInfo SourFileName,ref FileInfo DestFileName,
+		private int OutputTextFileFunction(ref FileInfo SourFileName,ref FileInfo DestFileName,
 		                              long currentAddr,long srchRangeUpper,ref bool UnicodeSearchMode,
 		                              ref bool IsMyStyle,ref bool NoMatchingMid)
 		{
@@ -602,7 +602,7 @@ namespace 汉化导入导出工具_120727
 		/// mode, and 3 for a length mismatch or unknown character. It returns 4 when the header
 		/// length cannot be parsed.
 		/// </summary>
-		int IutputTextFuntion(ref FileInfo SourseFileName,ref FileInfo ChineseTxtFileName,
+		int InputTextFunction(ref FileInfo SourseFileName,ref FileInfo ChineseTxtFileName,
 		                      ref bool IsMyStyle) {
 			FileStream fs;
 			StreamReader myFile = new StreamReader(ChineseTxtFileName.FullName,Encoding.Unicode);

@@ -44,7 +44,7 @@ namespace 汉化导入导出工具_120727
                     txtFile = new FileInfo(SourFileNames[i].FullName.Replace(SourTxtDirPath, ChineseTxtDirPath) + ".txt");
                 // Only a result of 255 from the export function is counted; any other result
                 // leaves the count unchanged.
-                if (form.OutputTextFileFuntion(ref SourFileNames[i], ref txtFile, searchRangeLower, searchRangeUpper, ref UnicodeSearchMode, ref IsMyStyle, ref NoMatchingMid) == 255)
+                if (form.OutputTextFileFunction(ref SourFileNames[i], ref txtFile, searchRangeLower, searchRangeUpper, ref UnicodeSearchMode, ref IsMyStyle, ref NoMatchingMid) == 255)
                     Interlocked.Increment(ref AllCount);
             }
         }
@@ -92,7 +92,7 @@ namespace 汉化导入导出工具_120727
                     sourFile = new FileInfo(sourPath);
                     // Result 255 is tallied in slot 0 and results 1 to 4 in slots 1 to 4, so
                     // AllCount needs at least five elements. Any other result is not counted.
-                    switch (form.IutputTextFuntion(ref sourFile, ref cn_FileNames[i], ref IsMyStyle))
+                    switch (form.InputTextFunction(ref sourFile, ref cn_FileNames[i], ref IsMyStyle))
                     {
                         case 1:
                             Interlocked.Increment(ref AllCount[1]);
