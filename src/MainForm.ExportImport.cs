@@ -568,17 +568,17 @@ namespace 汉化导入导出工具_120727
 			Parallel.For(0,cn_FileNames.Length,task.Process);
 			
 			MessageBox.Show("导入结束。");
-			string otp;
-			if (AllCount[0] > 0) otp = ("成功导入 " + AllCount[0].ToString() + "份/总" + cn_FileNames.Length.ToString() + "份。");
-			else otp = "导入失败。";
+			string message;
+			if (AllCount[0] > 0) message = ("成功导入 " + AllCount[0].ToString() + "份/总" + cn_FileNames.Length.ToString() + "份。");
+			else message = "导入失败。";
 			if (AllCount[1] > 0 || AllCount[2] > 0 || AllCount[3] > 0 || AllCount[4] > 0) {
-				otp += ("错误>>");
-				if (AllCount[1] > 0) otp += ("格式：" + AllCount[1].ToString() + "份 ");
-				if (AllCount[2] > 0) otp += ("长度：" + AllCount[2].ToString() + "份 ");
-				if (AllCount[3] > 0) otp += ("码表：" + AllCount[3].ToString() + "份 ");
-				if (AllCount[4] > 0) otp += ("匹配：" + AllCount[4].ToString() + "份");
+				message += ("错误>>");
+				if (AllCount[1] > 0) message += ("格式：" + AllCount[1].ToString() + "份 ");
+				if (AllCount[2] > 0) message += ("长度：" + AllCount[2].ToString() + "份 ");
+				if (AllCount[3] > 0) message += ("码表：" + AllCount[3].ToString() + "份 ");
+				if (AllCount[4] > 0) message += ("匹配：" + AllCount[4].ToString() + "份");
 			}
-			labelTipsInfo.Text = (otp);
+			labelTipsInfo.Text = (message);
 			// The dictionary is cleared after use and rebuilt on the next run.
 			htDict.Clear();
 		}
@@ -636,7 +636,7 @@ namespace 汉化导入导出工具_120727
 			}
 			fs = SourseFileName.Open(FileMode.Open);
 			
-			uint Dats = 0;
+			uint address = 0;
 			int codeLen = 0;
 			while (!myFile.EndOfStream)
 			{
@@ -649,16 +649,16 @@ namespace 汉化导入导出工具_120727
 							romLine = romLine.Replace("]","");
 							// The "]" characters are removed first, so the length after "[L:"
 							// parses as a bare number.
-							Dats = Convert.ToUInt32(romLine.Substring(romLine.IndexOf("[D:0x") + 5,8).Trim(),16);
+							address = Convert.ToUInt32(romLine.Substring(romLine.IndexOf("[D:0x") + 5,8).Trim(),16);
 							codeLen = Convert.ToInt32(romLine.Substring(romLine.IndexOf("[L:") + 3).Trim());
 						} else {
 							// The plain layout is 8 hex address digits, a comma, the length and
 							// another comma. The text starts after the second comma.
-							int fe = romLine.IndexOf(",",9); //000000000,
-							Dats = Convert.ToUInt32(romLine.Substring(0,8),16);
+							int secondComma = romLine.IndexOf(",",9); //000000000,
+							address = Convert.ToUInt32(romLine.Substring(0,8),16);
 							
-							codeLen = Convert.ToInt32(romLine.Substring(9,fe - 9));
-							romLine = romLine.Substring(fe + 1);
+							codeLen = Convert.ToInt32(romLine.Substring(9,secondComma - 9));
+							romLine = romLine.Substring(secondComma + 1);
 						}
 					}
 					catch {
@@ -680,33 +680,33 @@ namespace 汉化导入导出工具_120727
 						if (romLine != "") {
 							
 							int pos = 0;
-							string vets;
+							string token;
 							bool isBcNull = true;//不为空，可以继续替换。
 							bool decreasedLenReached = false;
 							byte[] BreakBytes = new byte[0];
 							for (int i = 0;i < romLine.Length;i++) {
-								vets = romLine.Substring(i,1);
+								token = romLine.Substring(i,1);
 								try {
-									if (vets == "[" && rdBttnMatchingMid.Checked || vets == "{" && rdBttnMatchingBig.Checked) {
-										int gh;	//查找匹配尾符号
+									if (token == "[" && rdBttnMatchingMid.Checked || token == "{" && rdBttnMatchingBig.Checked) {
+										int closingIndex;	//查找匹配尾符号
 										if (rdBttnMatchingBig.Checked)
-											gh = romLine.IndexOf("}",i + 1);
+											closingIndex = romLine.IndexOf("}",i + 1);
 										else if (rdBttnMatchingMid.Checked)
-											gh = romLine.IndexOf("]",i + 1);
+											closingIndex = romLine.IndexOf("]",i + 1);
 										else
-											gh = -1;
-										if (gh > -1) {
+											closingIndex = -1;
+										if (closingIndex > -1) {
 											
 											// A bracketed token is matched whole against the code
 											// table first, then as a break and then as a jump
 											// token.
-											vets = romLine.Substring(i,gh - i + 1);
-											if (htDict.ContainsKey(vets)) {
-												i = gh;
-												vets = htDict[vets];
-												for (int j = 0;j < vets.Length;j = j + 2) {
+											token = romLine.Substring(i,closingIndex - i + 1);
+											if (htDict.ContainsKey(token)) {
+												i = closingIndex;
+												token = htDict[token];
+												for (int j = 0;j < token.Length;j = j + 2) {
 													if (pos < codeLen) {
-														bytesLines[pos] = Convert.ToByte(vets.Substring(j,2),16);
+														bytesLines[pos] = Convert.ToByte(token.Substring(j,2),16);
 														pos++;
 													} else
 														decreasedLenReached = true;
@@ -718,32 +718,32 @@ namespace 汉化导入导出工具_120727
 											// A break token's bytes are kept aside and the rest of
 											// the line is ignored. pos still counts them, so
 											// padding goes before them.
-											if (isBcNull && htBreakDict.ContainsKey(vets)) {
-												vets = htBreakDict[vets];
-												BreakBytes = new byte[vets.Length >> 1];
+											if (isBcNull && htBreakDict.ContainsKey(token)) {
+												token = htBreakDict[token];
+												BreakBytes = new byte[token.Length >> 1];
 												for (int j = 0;j < BreakBytes.Length;j++) {
-													BreakBytes[j] = Convert.ToByte(vets.Substring(j << 1,2),16);
+													BreakBytes[j] = Convert.ToByte(token.Substring(j << 1,2),16);
 													pos++;
 												}
 												//遇到分界符 break
 												break;
 											}
 											
-											if (isBcNull && vets.Substring(1,3) == "跳跃符") {
+											if (isBcNull && token.Substring(1,3) == "跳跃符") {
 												// Strips "[跳跃符" and the closing bracket and drops
 												// the colon. The code and its arguments become one
 												// hex string written byte by byte.
-												vets = vets.Substring(4,vets.Length - 5).Replace(":","");
-												if (vets.Length % 2 == 0) {
-													for (int j = 0;j < vets.Length;j = j + 2) {
+												token = token.Substring(4,token.Length - 5).Replace(":","");
+												if (token.Length % 2 == 0) {
+													for (int j = 0;j < token.Length;j = j + 2) {
 														if (pos < codeLen) {
-															bytesLines[pos] = Convert.ToByte(vets.Substring(j,2),16);
+															bytesLines[pos] = Convert.ToByte(token.Substring(j,2),16);
 															pos++;
 														} else
 															decreasedLenReached = true;
 														//结束位置超过长度等于超出部分被截断。
 													}
-													i = gh;
+													i = closingIndex;
 													isBcNull = false;
 												}
 												
@@ -753,14 +753,14 @@ namespace 汉化导入导出工具_120727
 									
 									
 									if (isBcNull) {
-										vets = romLine.Substring(i,1);
-										string s6;
-										if (htDict.ContainsKey(vets)) {
-											s6 = htDict[vets];
+										token = romLine.Substring(i,1);
+										string codeHex;
+										if (htDict.ContainsKey(token)) {
+											codeHex = htDict[token];
 											
-											for (int j = 0;j < s6.Length;j = j + 2) {
+											for (int j = 0;j < codeHex.Length;j = j + 2) {
 												if (pos < codeLen) {
-													bytesLines[pos] = Convert.ToByte(s6.Substring(j,2),16);
+													bytesLines[pos] = Convert.ToByte(codeHex.Substring(j,2),16);
 													pos++;
 												} else
 													decreasedLenReached = true;
@@ -772,10 +772,10 @@ namespace 汉化导入导出工具_120727
 											// the file stops with code 3.
 											if (rdBtnInputNoCharToSpace.Checked) {
 												if (htDict.ContainsKey("　")) {
-													s6 = htDict["　"];
-													for (int j = 0;j < s6.Length;j = j + 2) {
+													codeHex = htDict["　"];
+													for (int j = 0;j < codeHex.Length;j = j + 2) {
 														if (pos < codeLen) {
-															bytesLines[pos] = Convert.ToByte(s6.Substring(j,2),16);
+															bytesLines[pos] = Convert.ToByte(codeHex.Substring(j,2),16);
 															pos++;
 														} else
 															decreasedLenReached = true;
@@ -813,61 +813,61 @@ namespace 汉化导入导出工具_120727
 									// break goes at the very end. For example, codeLen 10 with 6
 									// text bytes and a 2-byte break gives pos 8. Padding then
 									// fills bytes 6 to 7 and the break fills bytes 8 to 9.
-									int eds = pos - BreakBytes.Length;
-									int edd = codeLen - pos;
-									string ct = htDict[" "];
-									byte[] paddingBytes = new byte[ct.Length >> 1];
+									int paddingStart = pos - BreakBytes.Length;
+									int paddingLeft = codeLen - pos;
+									string paddingCode = htDict[" "];
+									byte[] paddingBytes = new byte[paddingCode.Length >> 1];
 									for (int i2 = 0; i2 < paddingBytes.Length; i2++) {
-										paddingBytes[i2] = Convert.ToByte(ct.Substring(i2 << 1,2),16);
+										paddingBytes[i2] = Convert.ToByte(paddingCode.Substring(i2 << 1,2),16);
 									}
 									
 									// Only whole padding codes are written. A remainder smaller
 									// than one code keeps the bytes already there.
-									while (edd >= paddingBytes.Length) {
+									while (paddingLeft >= paddingBytes.Length) {
 										Array.Copy(
 											paddingBytes, 0,
-											bytesLines, eds,
+											bytesLines, paddingStart,
 											paddingBytes.Length
 										);
-										eds += paddingBytes.Length;
-										edd -= paddingBytes.Length;
+										paddingStart += paddingBytes.Length;
+										paddingLeft -= paddingBytes.Length;
 									}
 									BreakBytes.CopyTo(bytesLines,codeLen-BreakBytes.Length);
 									
 								} else if (rdBtnPaddingByte2.Checked && htDict.ContainsKey("　")) {
-									int eds = pos - BreakBytes.Length;
-									int edd = codeLen - pos;
-									string ct = htDict["　"];
-									byte[] paddingBytes = new byte[ct.Length >> 1];
+									int paddingStart = pos - BreakBytes.Length;
+									int paddingLeft = codeLen - pos;
+									string paddingCode = htDict["　"];
+									byte[] paddingBytes = new byte[paddingCode.Length >> 1];
 									for (int i2 = 0; i2 < paddingBytes.Length; i2++) {
-										paddingBytes[i2] = Convert.ToByte(ct.Substring(i2 << 1,2),16);
+										paddingBytes[i2] = Convert.ToByte(paddingCode.Substring(i2 << 1,2),16);
 									}
 									
-									while (edd >= paddingBytes.Length) {
+									while (paddingLeft >= paddingBytes.Length) {
 										Array.Copy(
 											paddingBytes, 0,
-											bytesLines, eds,
+											bytesLines, paddingStart,
 											paddingBytes.Length
 										);
-										eds += paddingBytes.Length;
-										edd -= paddingBytes.Length;
+										paddingStart += paddingBytes.Length;
+										paddingLeft -= paddingBytes.Length;
 									}
 									// The gap left after fullwidth padding is filled with
 									// halfwidth space codes when possible.
-									if (edd > 0 && htDict.ContainsKey(" ")) {
-										ct = htDict[" "];
-										paddingBytes = new byte[ct.Length >> 1];
+									if (paddingLeft > 0 && htDict.ContainsKey(" ")) {
+										paddingCode = htDict[" "];
+										paddingBytes = new byte[paddingCode.Length >> 1];
 										for (int i2 = 0;i2 < paddingBytes.Length;i2++) {
-											paddingBytes[i2] = Convert.ToByte(ct.Substring(i2 << 1,2),16);
+											paddingBytes[i2] = Convert.ToByte(paddingCode.Substring(i2 << 1,2),16);
 										}
-										while (edd >= paddingBytes.Length) {
+										while (paddingLeft >= paddingBytes.Length) {
 											Array.Copy(
 												paddingBytes, 0,
-												bytesLines, eds,
+												bytesLines, paddingStart,
 												paddingBytes.Length
 											);
-											eds += paddingBytes.Length;
-											edd -= paddingBytes.Length;
+											paddingStart += paddingBytes.Length;
+											paddingLeft -= paddingBytes.Length;
 										}
 									}
 									BreakBytes.CopyTo(bytesLines,codeLen-BreakBytes.Length);
@@ -887,8 +887,8 @@ namespace 汉化导入导出工具_120727
 								BreakBytes.CopyTo(bytesLines,codeLen-BreakBytes.Length);
 							}
 							// The entry is written only if it fits inside the current file.
-							if (Dats + (long)codeLen <= fs.Length) {
-								fs.Seek(Dats,SeekOrigin.Begin);
+							if (address + (long)codeLen <= fs.Length) {
+								fs.Seek(address,SeekOrigin.Begin);
 								fs.Write(bytesLines,0,codeLen);
 							}
 							
