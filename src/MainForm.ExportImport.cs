@@ -48,7 +48,7 @@ namespace 汉化导入导出工具_120727
 			StreamWriter myFile;
 			
 			List<string> listText = new List<string>();
-			string Text = "";
+			string text = "";
 			int codeCount = 1;
 			
 			int textLen = 0;
@@ -72,7 +72,7 @@ namespace 汉化导入导出工具_120727
 			// A multi-part buffer holds 5000000 bytes plus a 16-byte tail. That tail lets a code
 			// or jump argument that starts near the end of one part be matched whole in the next.
 			byte[] buffer;
-			//分段，一段长度为5000016，5000016的含义：缓冲余量16 + distributedBread5000000
+			//分段，一段长度为5000016，5000016的含义：缓冲余量16 + partLength5000000
 			if (dividedParts == 1)
 				buffer = new byte[unreadLen];
 			else
@@ -85,17 +85,17 @@ namespace 汉化导入导出工具_120727
 					break;
 				}
 				
-				int distributedBread;//这次分段读取的长度 5000016的含义：缓冲余量16 + distributedBread5000000
+				int partLength;//这次分段读取的长度 5000016的含义：缓冲余量16 + partLength5000000
 				
 				// Every part but the last reads the full 5000016 bytes. The last part reads only
 				// what remains of unreadLen.
 				if ((j +2 < dividedParts) || ((j +2 == dividedParts) && (unreadLen > 5000016))) {
 					//前一个分段情况
-					distributedBread = 5000016;
+					partLength = 5000016;
 				}
 				else {
 					//最后一个段，或为单一分段情况。
-					distributedBread = System.Convert.ToInt32(unreadLen);
+					partLength = System.Convert.ToInt32(unreadLen);
 					// Moves j to the last index so the loop ends after this read.
 					if (j < dividedParts-1) //分段常见情况 单一分段不会进入
 						j = dividedParts-1;//如果不是单一分段的情况不会有后面的分段了，跳出。
@@ -108,20 +108,20 @@ namespace 汉化导入导出工具_120727
 					//有前缀
 					fs.Seek(currentAddr+16,SeekOrigin.Begin);
 					Array.Copy(buffer,5000000,buffer,0,16);
-					fs.Read(buffer,16,distributedBread-16);
+					fs.Read(buffer,16,partLength-16);
 				}
 				else {
 					//没有前缀
 					fs.Seek(currentAddr,SeekOrigin.Begin);
-					fs.Read(buffer,0,distributedBread);
+					fs.Read(buffer,0,partLength);
 				}
 				// Code lengths are tried in a fixed order: 4 bytes, then 2, 3, 1, 6 and 5. A
 				// longer code wins only if it is tried before a shorter one that also matches. 5-
 				// and 6-byte codes are reached only when no 1-byte code matches.
-				while (srchAddrLower < distributedBread) {
+				while (srchAddrLower < partLength) {
 					bool canNullMatch = true;
 					// Each bounds check keeps the whole code inside the bytes read in this part.
-					if (canNullMatch && checkBytesLen[3] && srchAddrLower + 3 < distributedBread) {
+					if (canNullMatch && checkBytesLen[3] && srchAddrLower + 3 < partLength) {
 						//跳跃符03
 						uint code = (uint)buffer[srchAddrLower] << 24
 							| ((uint)buffer[srchAddrLower + 1]) << 16
@@ -129,7 +129,7 @@ namespace 汉化导入导出工具_120727
 									| buffer[srchAddrLower + 3];
 						string strcode = code.ToString("X08");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen += 4;
 							srchAddrLower += 4;
 							preStyle = 0;
@@ -139,9 +139,9 @@ namespace 汉化导入导出工具_120727
 						// (preStyle 0). A break with an empty mapping still consumes its bytes but
 						// adds nothing to the text or the length.
 						if (canNullMatch && preStyle == 0 && htBreakDict.ContainsKey(strcode)) {
-							string strCode = htBreakDict[strcode];
-							if (strCode != "") {
-								Text += strCode; //截断符
+							string breakText = htBreakDict[strcode];
+							if (breakText != "") {
+								text += breakText; //截断符
 								textLen += 4;
 							}
 							srchAddrLower += 4;
@@ -154,7 +154,7 @@ namespace 汉化导入导出工具_120727
 							//跳跃符03 插入跳跃符
 							int backCount = System.Convert.ToInt32(htJumpDict[strcode]);//码表中后续跳跃字节长度，不算测试符的4字节长度，只是后续字节长度；
 							//需要进行 如果文件剩余部分小于跳跃长度，忽略终止匹配。
-							if (srchAddrLower + 3 + backCount < distributedBread) {
+							if (srchAddrLower + 3 + backCount < partLength) {
 								srchAddrLower += 4;//分析下一个字节。
 								textLen += 4;
 								code = 0;//初始值
@@ -166,30 +166,30 @@ namespace 汉化导入导出工具_120727
 								textLen += backCount;
 								// Hex is padded to an even number of digits: 0x3A7 becomes "03A7".
 								// Leading zero bytes are not kept, so arguments 00 05 give "05".
-								string stringNumberChar0str = System.Convert.ToString(code, 16).ToUpper();
-								if (stringNumberChar0str.Length % 2 != 0) {
+								string argumentsHex = System.Convert.ToString(code, 16).ToUpper();
+								if (argumentsHex.Length % 2 != 0) {
 									//前面补0是为了该数字足够16进制宽度
-									stringNumberChar0str = "0"+stringNumberChar0str;
+									argumentsHex = "0"+argumentsHex;
 								}
 								// NoMatchingMid selects braces instead of square brackets. Import
 								// only recognizes the bracket style chosen there.
 								if (NoMatchingMid) {
-									Text+="{跳跃符"+strcode+":"+ stringNumberChar0str+"}"; //0x01:03a7
+									text+="{跳跃符"+strcode+":"+ argumentsHex+"}"; //0x01:03a7
 								}
 								else {
-									Text+="[跳跃符"+strcode+":"+ stringNumberChar0str+"]"; //0x01:03a7
+									text+="[跳跃符"+strcode+":"+ argumentsHex+"]"; //0x01:03a7
 								}
 								preStyle = 0;
 								canNullMatch = false;
 							}
 						}
 					}
-					if (canNullMatch && checkBytesLen[1] && srchAddrLower + 1 < distributedBread) {
+					if (canNullMatch && checkBytesLen[1] && srchAddrLower + 1 < partLength) {
 						//跳跃符01
 						uint code = (uint)buffer[srchAddrLower] << 8 | buffer[srchAddrLower + 1];
 						string strcode = code.ToString("X04");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen += 2;
 							// textCount is raised only for 2- and 3-byte character matches, and it
 							// is checked against the minimum character count.
@@ -199,9 +199,9 @@ namespace 汉化导入导出工具_120727
 							canNullMatch = false;
 						}
 						if (canNullMatch && preStyle == 0 && htBreakDict.ContainsKey(strcode)) {
-							string strCode = htBreakDict[strcode];
-							if (strCode != "") {
-								Text += strCode;
+							string breakText = htBreakDict[strcode];
+							if (breakText != "") {
+								text += breakText;
 								textLen += 2;
 							}
 							srchAddrLower += 2;
@@ -212,7 +212,7 @@ namespace 汉化导入导出工具_120727
 							//跳跃符01 插入跳跃符
 							int backCount = System.Convert.ToInt32(htJumpDict[strcode]);
 							//需要进行 如果文件剩余部分小于跳跃长度，忽略终止匹配。
-							if (srchAddrLower + 1 + backCount < distributedBread) {
+							if (srchAddrLower + 1 + backCount < partLength) {
 								srchAddrLower += 2;//分析下一个字节。
 								textLen += 2;
 								code = 0;//初始值
@@ -222,30 +222,30 @@ namespace 汉化导入导出工具_120727
 									srchAddrLower++;
 								}
 								textLen += backCount;
-								string stringNumberChar0str = System.Convert.ToString(code, 16).ToUpper();
-								if (stringNumberChar0str.Length % 2 != 0) {
+								string argumentsHex = System.Convert.ToString(code, 16).ToUpper();
+								if (argumentsHex.Length % 2 != 0) {
 									//前面补0是为了该数字足够16进制宽度
-									stringNumberChar0str = "0"+stringNumberChar0str;
+									argumentsHex = "0"+argumentsHex;
 								}
 								if (NoMatchingMid) {
-									Text+="{跳跃符"+strcode+":"+ stringNumberChar0str+"}"; //0x01:03a7
+									text+="{跳跃符"+strcode+":"+ argumentsHex+"}"; //0x01:03a7
 								}
 								else {
-									Text+="[跳跃符"+strcode+":"+ stringNumberChar0str+"]"; //0x01:03a7
+									text+="[跳跃符"+strcode+":"+ argumentsHex+"]"; //0x01:03a7
 								}
 								preStyle = 0;
 								canNullMatch = false;
 							}
 						}
 					}
-					if (canNullMatch && checkBytesLen[2] && srchAddrLower + 2 < distributedBread) {
+					if (canNullMatch && checkBytesLen[2] && srchAddrLower + 2 < partLength) {
 						//跳跃符02
 						uint code = (uint)buffer[srchAddrLower] << 16 |
 							((uint)buffer[srchAddrLower + 1]) << 8 |
 								buffer[srchAddrLower + 2];
 						string strcode = code.ToString("X06");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen += 3;
 							textCount++;
 							srchAddrLower += 3;
@@ -253,9 +253,9 @@ namespace 汉化导入导出工具_120727
 							canNullMatch = false;
 						}
 						if (canNullMatch && preStyle == 0 && htBreakDict.ContainsKey(strcode)) {
-							string strCode = htBreakDict[strcode];
-							if (strCode != "") {
-								Text += strCode;
+							string breakText = htBreakDict[strcode];
+							if (breakText != "") {
+								text += breakText;
 								textLen += 3;
 							}
 							srchAddrLower += 3;
@@ -266,7 +266,7 @@ namespace 汉化导入导出工具_120727
 							//跳跃符02 插入跳跃符
 							int backCount = System.Convert.ToInt32(htJumpDict[strcode]);
 							//需要进行 如果文件剩余部分小于跳跃长度，忽略终止匹配。
-							if (srchAddrLower + 2 + backCount < distributedBread) {
+							if (srchAddrLower + 2 + backCount < partLength) {
 								srchAddrLower += 3;//分析下一个字节。
 								textLen += 3;
 								code = 0;//初始值
@@ -276,16 +276,16 @@ namespace 汉化导入导出工具_120727
 									srchAddrLower++;
 								}
 								textLen += backCount;
-								string stringNumberChar0str = System.Convert.ToString(code, 16).ToUpper();
-								if (stringNumberChar0str.Length % 2 != 0) {
+								string argumentsHex = System.Convert.ToString(code, 16).ToUpper();
+								if (argumentsHex.Length % 2 != 0) {
 									//前面补0是为了该数字足够16进制宽度
-									stringNumberChar0str = "0"+stringNumberChar0str;
+									argumentsHex = "0"+argumentsHex;
 								}
 								if (NoMatchingMid) {
-									Text+="{跳跃符"+strcode+":"+ stringNumberChar0str+"}"; //0x01:03a7
+									text+="{跳跃符"+strcode+":"+ argumentsHex+"}"; //0x01:03a7
 								}
 								else {
-									Text+="[跳跃符"+strcode+":"+ stringNumberChar0str+"]"; //0x01:03a7
+									text+="[跳跃符"+strcode+":"+ argumentsHex+"]"; //0x01:03a7
 								}
 								preStyle = 0;
 								canNullMatch = false;
@@ -297,16 +297,16 @@ namespace 汉化导入导出工具_120727
 						uint code = buffer[srchAddrLower];
 						string strcode = code.ToString("X02");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen++;
 							srchAddrLower++;
 							preStyle = 0;
 							canNullMatch = false;
 						}
 						if (canNullMatch && preStyle == 0 && htBreakDict.ContainsKey(strcode)) {
-							string strCode = htBreakDict[strcode];
-							if (strCode != "") {
-								Text += strCode;
+							string breakText = htBreakDict[strcode];
+							if (breakText != "") {
+								text += breakText;
 								textLen++;
 							}
 							srchAddrLower++;
@@ -316,7 +316,7 @@ namespace 汉化导入导出工具_120727
 						if (canNullMatch && htJumpDict.ContainsKey(strcode)) {
 							//跳跃符00 插入跳跃符
 							int backCount = System.Convert.ToInt32(htJumpDict[strcode]);
-							if (srchAddrLower + backCount < distributedBread) {
+							if (srchAddrLower + backCount < partLength) {
 								srchAddrLower++;//分析下一个字节。
 								textLen++;
 								code = 0;//初始值
@@ -326,23 +326,23 @@ namespace 汉化导入导出工具_120727
 									srchAddrLower++;
 								}
 								textLen += backCount;
-								string stringNumberChar0str = System.Convert.ToString(code, 16).ToUpper();
-								if (stringNumberChar0str.Length % 2 != 0) {
+								string argumentsHex = System.Convert.ToString(code, 16).ToUpper();
+								if (argumentsHex.Length % 2 != 0) {
 									//前面补0是为了该数字足够16进制宽度
-									stringNumberChar0str = "0"+stringNumberChar0str;
+									argumentsHex = "0"+argumentsHex;
 								}
 								if (NoMatchingMid) {
-									Text+="{跳跃符"+strcode+":"+ stringNumberChar0str+"}"; //0x01:03a7
+									text+="{跳跃符"+strcode+":"+ argumentsHex+"}"; //0x01:03a7
 								}
 								else {
-									Text+="[跳跃符"+strcode+":"+ stringNumberChar0str+"]"; //0x01:03a7
+									text+="[跳跃符"+strcode+":"+ argumentsHex+"]"; //0x01:03a7
 								}
 								preStyle = 0;
 								canNullMatch = false;
 							}
 						}
 					}
-					if (canNullMatch && checkBytesLen[5] && srchAddrLower + 5 < distributedBread) {
+					if (canNullMatch && checkBytesLen[5] && srchAddrLower + 5 < partLength) {
 						//6字节
 						uint codeH = (uint)buffer[srchAddrLower] << 24
 							| ((uint)buffer[srchAddrLower + 1]) << 16
@@ -353,14 +353,14 @@ namespace 汉化导入导出工具_120727
 							| buffer[srchAddrLower + 5];
 						string strcode = codeH.ToString("X08") + codeL.ToString("X04");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen += 6;
 							srchAddrLower += 6;
 							preStyle = 0;
 							canNullMatch = false;
 						}
 					}
-					if (canNullMatch && checkBytesLen[4] && srchAddrLower + 4 < distributedBread) {
+					if (canNullMatch && checkBytesLen[4] && srchAddrLower + 4 < partLength) {
 						//5字节
 						uint codeH = (uint)buffer[srchAddrLower] << 24
 							| ((uint)buffer[srchAddrLower + 1]) << 16
@@ -370,7 +370,7 @@ namespace 汉化导入导出工具_120727
 						uint codeL = buffer[srchAddrLower + 4];
 						string strcode = codeH.ToString("X08") + codeL.ToString("X02");
 						if (htDict.ContainsKey(strcode)) {
-							Text += htDict[strcode];
+							text += htDict[strcode];
 							textLen += 5;
 							srchAddrLower += 5;
 							preStyle = 0;
@@ -388,7 +388,7 @@ namespace 汉化导入导出工具_120727
 						srchAddrLower++;//分析下一个字节。
 					}
 					//以下条件为搜索完成、保存文本判断条件。
-					if ((preStyle == 1) || ((preStyle == 0) && (srchAddrLower >= distributedBread))) {
+					if ((preStyle == 1) || ((preStyle == 0) && (srchAddrLower >= partLength))) {
 						//搜索完成、保存文本。
 						if (textLen >= codeRchCharNum && textCount >= codeRchCharCount) {
 							string subsectionStream;
@@ -400,13 +400,13 @@ namespace 汉化导入导出工具_120727
 									+ " [D:0x" + unmatchedsPos.ToString("X08")
 									+ "] [L:" + textLen.ToString()
 									+ "]\r\n";
-								subsectionStream += Text + "\r\n";
+								subsectionStream += text + "\r\n";
 								subsectionStream += ">\r\n\r\n";
 							}
 							else {
 								subsectionStream = unmatchedsPos.ToString("X08")
 									+ "," + textLen.ToString() + ",";
-								subsectionStream += Text + "\r\n\r\n";
+								subsectionStream += text + "\r\n\r\n";
 							}
 							listText.Add(subsectionStream);
 							codeCount++;
@@ -422,7 +422,7 @@ namespace 汉化导入导出工具_120727
 						unmatchedsPos =  currentAddr + srchAddrLower;
 						textLen = 0;
 						textCount = 0;
-						Text = "";
+						text = "";
 						preStyle = 2;
 					}
 					
