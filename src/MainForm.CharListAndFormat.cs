@@ -292,7 +292,7 @@ namespace 汉化导入导出工具_120727
         }
 
         /// <summary>
-        /// 改变格式的函数体 IsMyFmToWQSGFm 为真则改变成workingroup_seraph格式
+        /// 改变格式的函数体 IsMyFmToWQSGFm 为真则改变成WQSG格式
         /// </summary>
         private bool changeFormat(FileInfo sourFilename, FileInfo destFilename, bool IsMyFmToWQSGFm)
         {

@@ -952,7 +952,7 @@ namespace 汉化导入导出工具_120727
                 {
                     if (rdBtnStandarCode.Checked)
                     {
-                        bool isABToBA = chkBoxABtoBA.Checked; bool issortModeType4 = cmbBoxSortType.SelectedIndex == 3;
+                        bool isABToBA = chkBoxABtoBA.Checked; bool isUnicodeSort = cmbBoxSortType.SelectedIndex == 3;
                         for (int j = 0; j < newCharNumOrCode.Length; j++)
                         {
                             // Standard mode writes each character's sort value as its hex code.
@@ -960,11 +960,11 @@ namespace 汉化导入导出工具_120727
                             // value is a count.
                             tempWords = Convert.ToString(newCharNumOrCode[j], 16).ToUpper();
                             if (tempWords.Length % 2 != 0) tempWords = "0" + tempWords;
-                            // Index 3 is the UTF-8 sort. With AB-to-BA the two bytes are swapped,
+                            // Index 3 is the UTF-16LE sort. With AB-to-BA the two bytes are swapped,
                             // and short codes are first padded to 4 digits. For example, "3F"
                             // becomes "003F" and then "3F00". Longer codes keep only their first
                             // two bytes, in swapped order.
-                            if (issortModeType4 && isABToBA)
+                            if (isUnicodeSort && isABToBA)
                             {
                                 if (tempWords.Length < 4) tempWords = tempWords.PadLeft(4, '0');
                                 string tempWordsWantted = tempWords.Substring(0, 2);
@@ -977,7 +977,7 @@ namespace 汉化导入导出工具_120727
                     }
                     else
                     {
-                        bool isABToBA = chkBoxABtoBA.Checked; bool issortModeType4 = cmbBoxSortType.SelectedIndex == 3;
+                        bool isABToBA = chkBoxABtoBA.Checked; bool isUnicodeSort = cmbBoxSortType.SelectedIndex == 3;
                         try
                         {
                             int numFirst = Convert.ToInt32(numUDnCustomCodeFirst.Value);
@@ -990,7 +990,7 @@ namespace 汉化导入导出工具_120727
                                 if (tempWords.Length % 2 != 0) tempWords = "0" + tempWords;
                                 // In custom mode the swap applies only when the code is exactly 4
                                 // digits long.
-                                if (issortModeType4 && isABToBA != false && tempWords.Length == 4)
+                                if (isUnicodeSort && isABToBA && tempWords.Length == 4)
                                 {
                                     string tempWordsWantted = tempWords.Substring(0, 2);
                                     tempWords = tempWords.Substring(2, 2) + tempWordsWantted;

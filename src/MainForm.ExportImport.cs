@@ -24,7 +24,7 @@ namespace 汉化导入导出工具_120727
 				return 0; //原文件不存在。
 			}
 			if (htDict.Count < 1) { //哈希表为空时。
-				return 1; //haxtableNull。
+				return 1; //Hashtable为空。
 			}
 			if (DestFileName.Exists) {
 				DestFileName.Delete(); //System.IO.File.Delete()
