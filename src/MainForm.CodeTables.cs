@@ -11,7 +11,7 @@ namespace 汉化导入导出工具_120727
     {
         private void textInputLimit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= 'a' && e.KeyChar <= 'f') || (e.KeyChar >= 'A' && e.KeyChar <= 'F') || (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == Convert.ToChar(8))
+            if ((e.KeyChar >= 'a' && e.KeyChar <= 'f') || (e.KeyChar >= 'A' && e.KeyChar <= 'F') || (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b')
             { e.Handled = false; }
             else e.Handled = true;
         }
@@ -25,8 +25,7 @@ namespace 汉化导入导出工具_120727
         private bool MakeHashDictionary(bool keyIsCode)
         {
             if (htDict == null) htDict = new Dictionary<string, string>();
-            string strPath = string.Empty;
-            strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             if (strPath.Substring(strPath.Length - 1, 1) != "\\") strPath += "\\";
             string strFileName = strPath + "Dictionary\\" + cmbBoxSelectDictionary.Text + ".tbl";
             if (!File.Exists(strFileName))
@@ -100,8 +99,7 @@ namespace 汉化导入导出工具_120727
         /// </summary>
         private bool MakeSetupHashDict(bool keyIsCode)
         {
-            string strPath = string.Empty;
-            strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string strFileName; if (strPath.Substring(strPath.Length - 1, 1) != "\\") strFileName = strPath + "\\default.ini"; else strFileName = strPath + "default.ini";
 
             FileStream fs; StreamReader sr; string tempStr; string[] strArray = new string[2];
@@ -244,8 +242,7 @@ namespace 汉化导入导出工具_120727
 
             if (htDict == null) htDict = new Dictionary<string, string>();
 
-            string strPath = string.Empty;
-            strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             if (strPath.Substring(strPath.Length - 1, 1) != "\\") strPath += "\\Dictionary\\"; else strPath += "Dictionary\\";
             string strFileName = strPath + cmbBoxSelContrDict.Text.Trim() + ".ctl";
             if (!File.Exists(strFileName))

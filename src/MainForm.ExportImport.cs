@@ -887,7 +887,7 @@ namespace 汉化导入导出工具_120727
 								BreakBytes.CopyTo(bytesLines,codeLen-BreakBytes.Length);
 							}
 							// The entry is written only if it fits inside the current file.
-							if (address + (long)codeLen <= fs.Length) {
+							if (address + codeLen <= fs.Length) {
 								fs.Seek(address,SeekOrigin.Begin);
 								fs.Write(bytesLines,0,codeLen);
 							}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using System.Threading.Tasks;
 
 namespace 汉化导入导出工具_120727
 {
@@ -65,7 +64,7 @@ namespace 汉化导入导出工具_120727
             /// Finds the source binary for the translated text file at index i and imports into it,
             /// tallying each result code in its own slot of AllCount.
             /// </summary>
-            public void Process(int i, ParallelLoopState loopState)
+            public void Process(int i)
             {
                 FileInfo sourFile;
                 string sourPath = "";
@@ -131,7 +130,7 @@ namespace 汉化导入导出工具_120727
             /// Picks the destination file, then converts it from the source code page to the
             /// destination code page.
             /// </summary>
-            public void Process(int i, ParallelLoopState loopState)
+            public void Process(int i)
             {
                 FileInfo destFile;
                 // Writing back to the source comes first, then a single destination file, then

@@ -201,8 +201,7 @@ namespace 汉化导入导出工具_120727
             MyFontFamilies = MyFonts.Families; //FontFamily对象是一个字体系列的定义，每种字体都有单独定义
             for (int i = 0, length = MyFontFamilies.Length; i < length; ++i)
             {
-                string fontNames = MyFontFamilies[i].Name;
-                cmbBoxSystemFonts.Items.Add(fontNames);
+                cmbBoxSystemFonts.Items.Add(MyFontFamilies[i].Name);
             }
             if (cmbBoxSystemFonts.Items.Count > 0)
             {
